@@ -30,4 +30,52 @@ namespace Beam.PostEffects
 	[System.Serializable]
 	public sealed class BlurModeParameter : ParameterOverride<BlurEffect.Mode> { }
 
+	public class BlurEffect : PostProcessEffectRenderer<BlurSettings>
+	{
+		/// <summary>
+		/// The blur variants; each blurs with its own pair of vertical and horizontal passes.
+		/// </summary>
+		public enum Mode
+		{
+			StandardGauss,
+			SgxGauss,
+		}
+
+		public override void Render(PostProcessRenderContext context)
+		{
+			var cmd = context.command;
+			cmd.BeginSample("BlurPostEffect");
+
+			var sheet = context.propertySheets.Get(Shader.Find("Beam Team/Post Effects/Blur"));
+			int blurred = Shader.PropertyToID("_BlurTex");
+			int swap = Shader.PropertyToID("_BlurSwapTex");
+			int width = context.width >> settings.Downsample;
+			int height = context.height >> settings.Downsample;
+			cmd.GetTemporaryRT(blurred, width, height);
+			cmd.GetTemporaryRT(swap, width, height);
+
+			// Pass 0 downsamples; the spread is scaled down with the image.
+			float spread = settings.BlurSize / (1 << settings.Downsample);
+			sheet.properties.SetFloat("_Spread", spread);
+			cmd.BlitFullscreenQuad(context.source, blurred, sheet, 0);
+
+			int pass = settings.Mode.value == Mode.StandardGauss ? 1 : 3;
+			for (int i = 0; i < settings.BlurIterations; i++)
+			{
+				sheet.properties.SetFloat("_Spread", spread + i);
+				cmd.BlitFullscreenQuad(blurred, swap, sheet, pass);
+				cmd.BlitFullscreenQuad(swap, blurred, sheet, pass + 1);
+			}
+
+			// Pass 5 draws the blurred image over the source by Alpha where the mask lets it.
+			sheet.properties.SetFloat("_Alpha", settings.Alpha);
+			sheet.properties.SetTexture("_BlurMask", settings.BlurMask);
+			cmd.SetGlobalTexture("_BlurTex", blurred);
+			cmd.BlitFullscreenQuad(context.source, context.destination, sheet, 5);
+			cmd.ReleaseTemporaryRT(blurred);
+			cmd.ReleaseTemporaryRT(swap);
+			cmd.EndSample("BlurPostEffect");
+		}
+	}
+
 }

@@ -1,9 +1,7 @@
 using UnityEngine;
 using UnityEngine.UI;
-
-using Sirenix.OdinInspector;
-
-using AsyncBridge;
+using Beam;
+using Beam.UI;
 
 namespace Beam.UI
 {
@@ -64,4 +62,13 @@ namespace Beam.UI
 
 		public event FloatEventHandler ValueChanged;
 	}
+}
+
+public class NullImageViewAdapter : NullViewAdapter<NullImageViewAdapter>, IImageViewAdapter
+{
+	public Color Color { get; set; }
+}
+
+public class NullTransformViewAdapter : NullObject<NullTransformViewAdapter>, ITransformViewAdapter
+{
 }

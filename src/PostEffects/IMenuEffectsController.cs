@@ -1,0 +1,11 @@
+namespace Beam.PostEffects
+{
+	using UnityEngine;
+
+	public interface IMenuEffectsController
+	{
+		void SetMaskTexture(Texture2D texture);
+		void Show();
+		void Hide();
+	}
+}
