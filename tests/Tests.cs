@@ -91,7 +91,7 @@ namespace Beam.Tests
         public void FogGetsClampedReciprocalsInOnePass()
         {
             Assert.Equal(new[] { "BeginSample AtmosphericFogPostEffect", "Blit src dst Atmospheric Fog 0 _Height=0.0125 _StartDistance=0.005", "EndSample AtmosphericFogPostEffect" }, Render(new AtmosphericFogSettings()));
-            Assert.EndsWith("_StartDistance=Infinity", Render(new AtmosphericFogSettings { StartDistance = new FloatParameter { value = -5f } })[1]);
+            Assert.EndsWith("_StartDistance=100", Render(new AtmosphericFogSettings { StartDistance = new FloatParameter { value = -5f } })[1]);
         }
 
         [Fact]

@@ -22,9 +22,9 @@ namespace Beam.PostEffects
 			var sheet = context.propertySheets.Get(Shader.Find("Beam Team/Post Effects/Atmospheric Fog"));
 			// The shader receives reciprocals, so the default height of 80 arrives as 0.0125.
 			sheet.properties.SetFloat("_Height", 1f/settings.Height);
-			// Negative start distances are clamped to zero first; the default of 200 arrives as
+			// Start distances below 0.01 are clamped to it first; the default of 200 arrives as
 			// 0.005.
-			sheet.properties.SetFloat("_StartDistance", 1f/Mathf.Max(settings.StartDistance,0f));
+			sheet.properties.SetFloat("_StartDistance", 1f/Mathf.Max(settings.StartDistance,0.01f));
 
 			// Pass 0 of the fog shader draws from source into destination over one fullscreen
 			// quad.
