@@ -23,7 +23,7 @@ namespace Beam.Example
     }
 
     /// <summary>
-    /// Plays the engine's part and prints what each job gives back.
+    /// Plays the engine's part and prints what each script gives back.
     /// </summary>
     public static class Program
     {
